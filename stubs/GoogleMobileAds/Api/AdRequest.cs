@@ -1,0 +1,8 @@
+// A stand-in for the Google Mobile Ads plugin's AdRequest: the ad service is not here, and the
+// plugin's scripts only name the type.
+namespace GoogleMobileAds.Api
+{
+    public class AdRequest
+    {
+    }
+}
