@@ -70,7 +70,8 @@ namespace UnityEngine
 			GUI.tapY = y;
 		}
 
-		// Runs a frame; where it asked for a load, loads that scene and returns true.
+		// Runs a frame; where it asked for a load, loads that scene and returns true. As in Unity, OnGUI
+		// runs for the tap's event, then again to repaint, and the GUI keeps what the repaint drew.
 		public static bool Frame ()
 		{
 			MonoBehaviour fresh;
@@ -78,12 +79,14 @@ namespace UnityEngine
 				fresh.started = true;
 				Call (fresh, "Start");
 			}
-			GUI.drawn.Clear ();
 			foreach (MonoBehaviour behaviour in Behaviours ())
 				Call (behaviour, "Update");
-			foreach (MonoBehaviour behaviour in Behaviours ())
-				Call (behaviour, "OnGUI");
-			GUI.tapped = false;
+			for (int pass = 0; pass < 2; pass++) {
+				GUI.drawn.Clear ();
+				foreach (MonoBehaviour behaviour in Behaviours ())
+					Call (behaviour, "OnGUI");
+				GUI.tapped = false;
+			}
 			return Load ();
 		}
 
