@@ -45,6 +45,11 @@ public class MenuCleared : MonoBehaviour
 		// must keep that trailing space.
 		string tempString = luck + " ";
 		gameIcon = Resources.Load (tempString, typeof(Texture2D)) as Texture2D;
+		
+		// Clearing "Level N" (build index N + 1) opens tile N + 1; clearing an earlier level never
+		// closes one.
+		if (Application.loadedLevel > PlayerPrefs.GetInt ("level"))
+			PlayerPrefs.SetInt ("level", Application.loadedLevel);
 	}
 	
 	void OnGUI ()

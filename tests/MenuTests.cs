@@ -74,6 +74,16 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void ClearingALevelOpensTheNextAndClearingItAgainClosesNone ()
+	{
+		string tiles = Play ("Play", "1", "clear", "Main Menu", "Play");
+		Assert.Contains ("button \"2\"", tiles);
+		Assert.DoesNotContain ("button \"3\"", tiles);
+		string[] clearAgain = { "clear", "Main Menu", "Play", "1", "clear", "Main Menu", "Play" };
+		Assert.Contains ("button \"4\"", Play (onLevel3.Concat (clearAgain).ToArray ()));
+	}
+
+	[Fact]
 	public void MuteButtonTogglesTheVolumeAndShowsMoreGamesOnLevels ()
 	{
 		string muted = Play ("1260 20");

@@ -56,6 +56,7 @@ namespace UnityEngine
 			Application.scenes = scenes;
 			build = buildScene;
 			live.Clear ();
+			PlayerPrefs.ints.Clear ();
 			AudioListener.volume = 1;
 			Time.timeScale = 1;
 			Application.pending = 0;
@@ -116,11 +117,17 @@ namespace UnityEngine
 
 	public static class PlayerPrefs
 	{
-		static readonly Dictionary<string, int> ints = new Dictionary<string, int> ();
+		// Kept in memory while the program runs.
+		internal static readonly Dictionary<string, int> ints = new Dictionary<string, int> ();
 
 		public static int GetInt (string key)
 		{
 			return ints.GetValueOrDefault (key);
+		}
+
+		public static void SetInt (string key, int value)
+		{
+			ints[key] = value;
 		}
 	}
 
