@@ -11,7 +11,7 @@ while ((line = Console.ReadLine ()) != null)
 
 public static class Game
 {
-	public static readonly string[] Scenes = new[] { "MainMenu", "LevelSelection" }.Concat (Enumerable.Range (1, 10).Select (i => "Level " + i)).ToArray ();
+	static readonly string[] Scenes = new[] { "MainMenu", "LevelSelection" }.Concat (Enumerable.Range (1, 10).Select (i => "Level " + i)).ToArray ();
 	static float volume;
 
 	public static void Start ()
