@@ -30,6 +30,7 @@ public class MuteButton : MonoBehaviour {
     void OnGUI()
     {
 
+        GUI.skin = gS;
         GUI.skin.button.fontSize = (int)(0.035f * Screen.width);
         GUI.skin.label.fontSize = (int)(0.035f * Screen.width);
 
@@ -41,7 +42,7 @@ public class MuteButton : MonoBehaviour {
         // afterwards.
         GUI.color = new Color(1, 1, 1, 0);
         
-        if (GUI.Button(new Rect(Screen.width - 40, 0, 40, 40), ""))
+        if (GUI.Button(new Rect(Screen.width - 50, 10, 40, 40), ""))
         {
             // sound is true while muted.
             sound = !sound;
@@ -58,8 +59,6 @@ public class MuteButton : MonoBehaviour {
 
         }
         GUI.color = new Color(1, 1, 1, 1);
-
-        GUI.skin = gS;
         
         // Shown only on levels other than 0 and 1, and while time runs at scale 1.
         if (Application.loadedLevel != 0 && Application.loadedLevel != 1 && Time.timeScale == 1)
