@@ -152,8 +152,6 @@ namespace UnityEngine
 
 	public struct Vector3
 	{
-		public float x, y, z;
-
 		public static Vector3 zero {
 			get { return new Vector3 (); }
 		}
@@ -161,10 +159,8 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public float x, y, z, w;
-
 		public static Quaternion identity {
-			get { return new Quaternion { w = 1 }; }
+			get { return new Quaternion (); }
 		}
 	}
 }
