@@ -7,8 +7,8 @@ public class MuteButton : MonoBehaviour {
 
     public Texture2D ButtonMute;
     public Texture2D ButtonUnmute;
-    private bool sound = false;
-    private Texture2D tex;
+    private bool muted = false;
+    private Texture2D icon;
     private GUISkin gS;
     private Texture2D googlePlayImage;
     private Texture2D button;
@@ -17,7 +17,7 @@ public class MuteButton : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         gS = Resources.Load("TP", typeof(GUISkin)) as GUISkin;
-        tex = ButtonMute;
+        icon = ButtonMute;
         googlePlayImage = Resources.Load("ButtonGPlay", typeof(Texture2D)) as Texture2D;
         button = Resources.Load("Button", typeof(Texture2D)) as Texture2D;
 	}
@@ -37,24 +37,23 @@ public class MuteButton : MonoBehaviour {
         relWidth = (int)(Screen.width * 0.1f);
         relHeight = (int)(Screen.height * 0.1f);
 
-        GUI.DrawTexture(new Rect(Screen.width - 50, 10, 40, 40), tex);
+        GUI.DrawTexture(new Rect(Screen.width - 50, 10, 40, 40), icon);
         // Zero alpha hides the clickable button over the icon. The colour is reset to opaque
         // afterwards.
         GUI.color = new Color(1, 1, 1, 0);
         
         if (GUI.Button(new Rect(Screen.width - 50, 10, 40, 40), ""))
         {
-            // sound is true while muted.
-            sound = !sound;
-            if (sound)
+            muted = !muted;
+            if (muted)
             {
                 AudioListener.volume = 0;
-                tex = ButtonUnmute;
+                icon = ButtonUnmute;
             }
             else
             {
                 AudioListener.volume = 1;
-                tex = ButtonMute;
+                icon = ButtonMute;
             }
 
         }
