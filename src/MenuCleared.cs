@@ -43,8 +43,7 @@ public class MenuCleared : MonoBehaviour
 		}
 		// The icon resource name is the digit followed by a space, e.g. "2 ", so the asset name
 		// must keep that trailing space.
-		string tempString = luck + " ";
-		gameIcon = Resources.Load (tempString, typeof(Texture2D)) as Texture2D;
+		gameIcon = Resources.Load (luck + " ", typeof(Texture2D)) as Texture2D;
 		
 		// Clearing "Level N" (build index N + 1) opens tile N + 1; clearing an earlier level never
 		// closes one.

@@ -40,8 +40,7 @@ public class MenuGameOver : MonoBehaviour
 			break;
 		}
 		// The icon name needs the trailing space, e.g. "3 ".
-		string tempString = luck + " ";
-		gameIcon = Resources.Load (tempString, typeof(Texture2D)) as Texture2D;
+		gameIcon = Resources.Load (luck + " ", typeof(Texture2D)) as Texture2D;
 	}
 	
 	void OnGUI ()

@@ -49,8 +49,7 @@ public class MenuMain : MonoBehaviour
 			gameLink = "market://details?id=com.ZalneTor.DiggerParkingSim";
 			break;
 		}
-		string tempString = luck + " ";
-		gameIcon = Resources.Load (tempString, typeof(Texture2D)) as Texture2D;
+		gameIcon = Resources.Load (luck + " ", typeof(Texture2D)) as Texture2D;
 		
 		button = Resources.Load ("Button", typeof(Texture2D)) as Texture2D;
 	}
