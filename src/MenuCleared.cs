@@ -63,7 +63,7 @@ public class MenuCleared : MonoBehaviour
 		relWidth = (int)(Screen.width * 0.1f);
 		relHeight = (int)(Screen.height * 0.1f);
 
-		string tempString;
+		string title;
 
 		//Show Next Level And Main Menu If The Level We Just Beat Wasn't The Last Level
 		if (Application.loadedLevel < (Application.levelCount - 1)) {
@@ -100,7 +100,7 @@ public class MenuCleared : MonoBehaviour
 			
 			// The number shown is the build index minus one, so this assumes two scenes come
 			// before Level 1 in the build order.
-			tempString = "Cleared Level " + (Application.loadedLevel - 1);
+			title = "Cleared Level " + (Application.loadedLevel - 1);
 		} else {
 			//Main Menu
 			GUI.DrawTexture (new Rect (relWidth * 4, relHeight * 3, relWidth * 2, relWidth * 0.72f), button);
@@ -117,20 +117,20 @@ public class MenuCleared : MonoBehaviour
 			}
 			
 			
-			tempString = "Cleared All Levels";
+			title = "Cleared All Levels";
 		}
 			// The title font is doubled here and reset below, because GUI.skin is shared and later
 			// labels would otherwise inherit the large size.
 			GUI.skin.label.fontSize = (int)(0.07f * Screen.width);
 			
 			gS.label.normal.textColor = Color.black;
-			GUI.Label (new Rect (relWidth * 2 - 2, relHeight * 1 + 2, relWidth * 6, relHeight * 1.5f), tempString);
-			GUI.Label (new Rect (relWidth * 2 - 2, relHeight * 1 - 2, relWidth * 6, relHeight * 1.5f), tempString);
-			GUI.Label (new Rect (relWidth * 2 + 2, relHeight * 1 - 2, relWidth * 6, relHeight * 1.5f), tempString);
-			GUI.Label (new Rect (relWidth * 2 + 2, relHeight * 1 + 2, relWidth * 6, relHeight * 1.5f), tempString);
+			GUI.Label (new Rect (relWidth * 2 - 2, relHeight * 1 + 2, relWidth * 6, relHeight * 1.5f), title);
+			GUI.Label (new Rect (relWidth * 2 - 2, relHeight * 1 - 2, relWidth * 6, relHeight * 1.5f), title);
+			GUI.Label (new Rect (relWidth * 2 + 2, relHeight * 1 - 2, relWidth * 6, relHeight * 1.5f), title);
+			GUI.Label (new Rect (relWidth * 2 + 2, relHeight * 1 + 2, relWidth * 6, relHeight * 1.5f), title);
 			
 			gS.label.normal.textColor = Color.yellow;
-			GUI.Label (new Rect (relWidth * 2, relHeight * 1, relWidth * 6, relHeight * 1.5f), tempString);
+			GUI.Label (new Rect (relWidth * 2, relHeight * 1, relWidth * 6, relHeight * 1.5f), title);
 			
 			GUI.skin.label.fontSize = (int)(0.035f * Screen.width);
 			GUI.skin.button.fontSize = (int)(0.035f * Screen.width);
