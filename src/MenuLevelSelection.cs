@@ -46,13 +46,13 @@ public class MenuLevelSelection : MonoBehaviour
 		int y = relHeight * 1;
 		
 		// GetInt returns 0 when the key is absent, so a fresh install unlocks only level 1.
-		int i = PlayerPrefs.GetInt ("level");
+		int savedLevel = PlayerPrefs.GetInt ("level");
 
 		// The ten tiles are hard-coded, and each loads a scene named "Level " plus its number,
 		// which must exist.
 		for (int j = 1; j<=10; j++) {
 
-			if( j == 1 || i >= j){
+			if( j == 1 || savedLevel >= j){
 				GUI.enabled = true;
 				
 				GUI.DrawTexture (new Rect (x, y, relWidth, relWidth), level);
