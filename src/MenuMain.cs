@@ -26,13 +26,13 @@ public class MenuMain : MonoBehaviour
 		
 		// Find matches the default name Instantiate gives a clone of a prefab named "Music".
 		// Renaming that prefab would let a new music player stack up on every visit.
-		GameObject musicC = GameObject.Find("Music(Clone)");
+		GameObject playingMusic = GameObject.Find("Music(Clone)");
 		
-		if (musicC == null) {
-			GameObject goM = Instantiate (musicP, Vector3.zero, Quaternion.identity) as GameObject;
+		if (playingMusic == null) {
+			GameObject music = Instantiate (musicP, Vector3.zero, Quaternion.identity) as GameObject;
 			// DontDestroyOnLoad keeps the music playing across scene loads, so later visits find
 			// it and skip this branch.
-			DontDestroyOnLoad (goM);
+			DontDestroyOnLoad (music);
 		}
 	
 	// Picks 1 to 3; the icon name has a trailing space, e.g. "1 ".
