@@ -47,8 +47,8 @@ public class MenuGameOver : MonoBehaviour
 	{
 		GUI.skin = gS;
 		GUI.skin.button.fontSize = (int)(0.04f * Screen.width);
-		// The title uses twice the button font size; both sizes are set back to 0.035 before the
-		// buttons because the skin is shared.
+		// The title is drawn at twice the 0.035 size of the buttons; both sizes are set back to 0.035
+		// before the buttons because the skin is shared.
 		GUI.skin.label.fontSize = (int)(0.07f * Screen.width);
 		
 		relWidth = (int)(Screen.width * 0.1f);
